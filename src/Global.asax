@@ -1,0 +1,1 @@
+<%@ Application Inherits="GridLoadedWithAjaxInTabStrip.MvcApplication" Language="C#" %>
