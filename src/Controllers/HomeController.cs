@@ -107,7 +107,7 @@ namespace GridLoadedWithAjaxInTabStrip.Controllers
             ViewData["Names"] = Names;
             ViewData["Titles"] = Titles;            
 
-            return PartialView();
+            return PartialView("Grid");
         }
 
         public ActionResult CustomErrorMessage(int id)
