@@ -170,6 +170,7 @@ namespace GridLoadedWithAjaxInTabStrip.Controllers
                 if (target != null) 
                 {
                     target.Name = customer.Name;
+                    target.Title = customer.Title;
                 }
             }
 
