@@ -20,9 +20,10 @@
         // replaced by a new one.
         function selectTab(tab) {
             var tabs = Array.from(document.querySelectorAll('#tabStrip button'));
-            var panel = document.querySelectorAll('.tab')[tabs.indexOf(tab)];
+            var panels = document.querySelectorAll('.tab');
+            var panel = panels[tabs.indexOf(tab)];
             tabs.forEach(function (t) { t.className = t === tab ? 'selected' : ''; });
-            document.querySelectorAll('.tab').forEach(function (p) { p.hidden = p !== panel; });
+            panels.forEach(function (p) { p.hidden = p !== panel; });
             if (tab.dataset.url) {
                 fetch(tab.dataset.url).then(function (r) { return r.text(); }).then(function (html) {
                     panel.innerHTML = html;
