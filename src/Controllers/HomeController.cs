@@ -56,7 +56,7 @@ namespace GridLoadedWithAjaxInTabStrip.Controllers
                         new DropDownListData { Id = 11, Name = "Alan" },
                         new DropDownListData { Id = 12, Name = "Albert" },
                         new DropDownListData { Id = 13, Name = "Brian" },
-                        new DropDownListData { Id = 13, Name = "Dorian" }    
+                        new DropDownListData { Id = 14, Name = "Dorian" }    
                     }; 
 
                 // Sorted by display name, so Ids no longer appear in ascending order.
